@@ -32,9 +32,7 @@ namespace UnityEngine {
 			Application.openedURL = null;
 			Application.hasQuit = false;
 			PlayerPrefs.ints.Clear();
-			Input.key = null;
-			Input.click = null;
-			Input.touches = new Touch[0];
+			ClearInput();
 			GUI.Reset();
 		}
 
@@ -55,6 +53,10 @@ namespace UnityEngine {
 					Step(routine);
 			GUI.drawn.Clear();
 			Send(script, "OnGUI");
+			ClearInput();
+		}
+
+		static void ClearInput() {
 			Input.key = null;
 			Input.click = null;
 			Input.touches = new Touch[0];
