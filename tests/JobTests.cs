@@ -10,6 +10,7 @@ using Xunit;
 
 public class JobTests {
 	const string Store = "https://play.google.com/store/apps/";
+	static readonly Type[] PauseMenus = { typeof(PauseMenu), typeof(PauseMenu1), typeof(PauseMenu2) };
 	readonly StringWriter output = new StringWriter();
 
 	public JobTests() {
@@ -120,7 +121,7 @@ public class JobTests {
 
 	[Fact]
 	public void PauseMenusPauseOnEscapeAndResumeOnTheNext() {
-		foreach (var menu in new[] { typeof(PauseMenu), typeof(PauseMenu1), typeof(PauseMenu2) }) {
+		foreach (var menu in PauseMenus) {
 			Engine.Reset();
 			var script = Add(menu);
 			var font = new Font();
@@ -142,7 +143,7 @@ public class JobTests {
 
 	[Fact]
 	public void PauseMenusRateGameOpensTheGamesStorePage() {
-		foreach (var menu in new[] { typeof(PauseMenu), typeof(PauseMenu1), typeof(PauseMenu2) }) {
+		foreach (var menu in PauseMenus) {
 			Click(Paused(menu), "Rate Game");
 			Assert.StartsWith(Store + "details?id=", Application.openedURL);
 		}
@@ -150,7 +151,7 @@ public class JobTests {
 
 	[Fact]
 	public void PauseMenusQuitGameQuits() {
-		foreach (var menu in new[] { typeof(PauseMenu), typeof(PauseMenu1), typeof(PauseMenu2) }) {
+		foreach (var menu in PauseMenus) {
 			Click(Paused(menu), "Quit Game");
 			Assert.True(Application.hasQuit);
 		}
