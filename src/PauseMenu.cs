@@ -19,11 +19,9 @@ public class PauseMenu : MonoBehaviour {
 	
 	public void Update() 
 	{ 
-		var enabledState = true;
-		
 		// Escape pauses and mutes, and a second press restores a time scale of 1 and full volume.
 		if (Input.GetKeyDown("escape"))
-			if(pauseEnabled == enabledState) {					
+			if(pauseEnabled) {					
 				pauseEnabled = false;
 				
 				Time.timeScale = 1;
@@ -40,13 +38,11 @@ public class PauseMenu : MonoBehaviour {
 	
 	public void OnGUI() 
 	{ 
-		var enabledState = true;
-		
 		GUI.skin.box.font = pauseMenuFont;
 		GUI.skin.button.font = pauseMenuFont;
 		
 		// This menu only offers the rate and quit buttons, with no scene navigation.
-		if(pauseEnabled == enabledState) {
+		if(pauseEnabled) {
 			if(GUI.Button(new Rect(Screen.width/2-125, Screen.height/2-250, 250, 60),"Rate Game")) {
 				Application.OpenURL("https://play.google.com/store/apps/details?id=com.DraviRia.TruckDriving3DSimulator");
 			}

@@ -19,11 +19,9 @@ public class PauseMenu1 : MonoBehaviour {
 	
 	public void Update() 
 	{ 
-		var enabledState = true;
-		
 		// Escape toggles the pause; the else branch runs only when the game is currently unpaused.
 		if (Input.GetKeyDown("escape"))
-			if(pauseEnabled == enabledState) {					
+			if(pauseEnabled) {					
 				pauseEnabled = false;
 				
 				Time.timeScale = 1;
@@ -44,14 +42,12 @@ public class PauseMenu1 : MonoBehaviour {
 	
 	public void OnGUI() 
 	{ 
-		var enabledState = true;
-		
 		// The skin font is set on every OnGUI pass, so this changes the shared skin for every
 		// other OnGUI script in the scene.
 		GUI.skin.box.font = pauseMenuFont;
 		GUI.skin.button.font = pauseMenuFont;
 		
-		if(pauseEnabled == enabledState) {
+		if(pauseEnabled) {
 							
 			
 			// Buttons are centred at 250 px wide, with half the width, 125, taken off the screen

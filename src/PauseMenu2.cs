@@ -19,12 +19,10 @@ public class PauseMenu2 : MonoBehaviour {
 	
 	public void Update() 
 	{ 
-		var enabledState = true;
-		
 		// Same toggle as the main-menu pause: the first Escape pauses and mutes, the next one
 		// resumes.
 		if (Input.GetKeyDown("escape"))
-			if(pauseEnabled == enabledState) {					
+			if(pauseEnabled) {					
 				pauseEnabled = false;
 				
 				Time.timeScale = 1;
@@ -43,12 +41,10 @@ public class PauseMenu2 : MonoBehaviour {
 	
 	public void OnGUI() 
 	{ 
-		var enabledState = true;
-		
 		GUI.skin.box.font = pauseMenuFont;
 		GUI.skin.button.font = pauseMenuFont;
 		
-		if(pauseEnabled == enabledState) {
+		if(pauseEnabled) {
 			
 			
 			// Restart reloads whatever scene is named in level7SceneName, so that field must be
